@@ -25,11 +25,15 @@ internal class Course
         if (groupName == null || groups[groupName].Count >= 3)
         {
             groupName = "PG" + groupCounter;
-            groups[groupName] = new List<Student>();
-            groupCounter++;
         }
 
         var student = new Student(name, studentNumber, groupName);
+
+        if (!groups.ContainsKey(groupName))
+        {
+            groups[groupName] = new List<Student>();
+            groupCounter++;
+        }
 
         students.Add(student);
         groups[groupName].Add(student);
