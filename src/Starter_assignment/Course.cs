@@ -63,8 +63,7 @@ internal class Course
 
         foreach (var s in students)
         {
-            int number = s.GetStudentNumber();
-            if (number == studentNumber)
+            if (s.GetStudentNumber() == studentNumber)
             {
                 found = s;
                 break;
