@@ -80,9 +80,9 @@ internal class Course
     {
         if (groups.ContainsKey(groupName))
         {
-            foreach (var g in groups[groupName])
+            foreach (var s in groups[groupName])
             {
-                Console.WriteLine(g.GetInfo());
+                Console.WriteLine(s.GetInfo());
             }
         }
         else
